@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public class liike : MonoBehaviour {
+	public Transform kamera;
+	public float hyppy=10f;
+	public float vauhti=10f;
+	private bool voi=false;
+	private double cde;
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		transform.Translate (new Vector3 (0.1f*Input.GetAxis ("Horizontal") * vauhti *Time.deltaTime,0f, 0.1f*Input.GetAxis ("Vertical") * vauhti*Time.deltaTime));
+		transform.rotation= Quaternion.Euler(0f,this.kamera.rotation.eulerAngles.y,0f);
+		if(voi==true && cde > 2){
+			transform.GetComponent<Rigidbody>().AddForce(Vector3.up*Input.GetAxis("Jump")*hyppy,ForceMode.VelocityChange);
+			if(Input.GetAxis("Jump")!=0f)
+			cde=0;
+		}
+		if(Input.GetAxis ("Horizontal")!=0f ||Input.GetAxis ("Vertical")!=0f){
+			transform.GetComponent<Animation>().Play("juoksu");
+		}else {
+			transform.GetComponent<Animation>().Play("idle_001");
+		}
+		cde+=1*Time.deltaTime;
+		Debug.Log (cde);
+	}
+	void OnCollisionEnter(Collision Collider){
+		voi= true;		
+	}
+	void OnCollisionExit(Collision Collider){
+		voi=false;
+	}
+}
