@@ -4,7 +4,7 @@ public class liike : MonoBehaviour {
 	public Transform kamera;
 	public float hyppy=10f;
 	public float vauhti=10f;
-	private bool voi=false;
+	private int voi;
 	private double cde;
 	// Use this for initialization
 	void Start () {
@@ -14,7 +14,7 @@ public class liike : MonoBehaviour {
 	void Update () {
 		transform.Translate (new Vector3 (0.1f*Input.GetAxis ("Horizontal") * vauhti *Time.deltaTime,0f, 0.1f*Input.GetAxis ("Vertical") * vauhti*Time.deltaTime));
 		transform.rotation= Quaternion.Euler(0f,this.kamera.rotation.eulerAngles.y,0f);
-		if(voi==true && cde > 2){
+		if(voi>0 && cde > 2){
 			transform.GetComponent<Rigidbody>().AddForce(Vector3.up*Input.GetAxis("Jump")*hyppy,ForceMode.VelocityChange);
 			if(Input.GetAxis("Jump")!=0f)
 			cde=0;
@@ -28,9 +28,9 @@ public class liike : MonoBehaviour {
 		Debug.Log (cde);
 	}
 	void OnCollisionEnter(Collision Collider){
-		voi= true;		
+		voi++;		
 	}
 	void OnCollisionExit(Collision Collider){
-		voi=false;
+		voi--;
 	}
 }
