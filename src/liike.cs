@@ -24,7 +24,7 @@ public class liike : MonoBehaviour {
 		}else {
 			transform.GetComponent<Animation>().Play("idle_001");
 		}
-		cde+=1*Time.deltaTime;
+		cde+=Time.deltaTime;
 		Debug.Log (cde);
 	}
 	void OnCollisionEnter(Collision Collider){
