@@ -5,7 +5,7 @@ public class liike : MonoBehaviour {
 	public float hyppy=10f;
 	public float vauhti=10f;
 	private int voi;
-	private double cde;
+	private double tauko;
 	// Use this for initialization
 	void Start () {
 	}
@@ -14,18 +14,18 @@ public class liike : MonoBehaviour {
 	void Update () {
 		transform.Translate (new Vector3 (0.1f*Input.GetAxis ("Horizontal") * vauhti *Time.deltaTime,0f, 0.1f*Input.GetAxis ("Vertical") * vauhti*Time.deltaTime));
 		transform.rotation= Quaternion.Euler(0f,this.kamera.rotation.eulerAngles.y,0f);
-		if(voi>0 && cde > 2){
+		if(voi>0 && tauko > 2){
 			transform.GetComponent<Rigidbody>().AddForce(Vector3.up*Input.GetAxis("Jump")*hyppy,ForceMode.VelocityChange);
 			if(Input.GetAxis("Jump")!=0f)
-			cde=0;
+			tauko=0;
 		}
 		if(Input.GetAxis ("Horizontal")!=0f ||Input.GetAxis ("Vertical")!=0f){
 			transform.GetComponent<Animation>().Play("juoksu");
 		}else {
 			transform.GetComponent<Animation>().Play("idle_001");
 		}
-		cde+=Time.deltaTime;
-		Debug.Log (cde);
+		tauko+=Time.deltaTime;
+		Debug.Log (tauko);
 	}
 	void OnCollisionEnter(Collision Collider){
 		voi++;		
